@@ -1,0 +1,8 @@
+using System;
+
+namespace Shared.Data.Entities;
+
+public abstract class BaseDbEntity
+{
+    public Guid Id { get; set; }
+}

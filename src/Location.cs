@@ -1,0 +1,3 @@
+namespace Shared.Data.Entities;
+
+public class Location : BaseDbEntity;
